@@ -1,0 +1,26 @@
+/*
+ * XORs each character of a string with a key, and answers only callers from its own assembly.
+ */
+using System.Reflection;
+using System.Text;
+
+internal class Module1
+{
+	public static string SERT(string e, int n)
+	{
+		if (Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName)
+		{
+			StringBuilder stringBuilder = new StringBuilder();
+			string text = e;
+			for (int i = 0; i < text.Length; i++)
+			{
+				char c = text[i];
+				// Casting to char keeps only the low 16 bits, so only those bits of the key
+				// matter.
+				stringBuilder.Append((char)(c ^ n));
+			}
+			return stringBuilder.ToString();
+		}
+		return null;
+	}
+}

@@ -1,0 +1,95 @@
+using Newtonsoft.Json;
+
+namespace Obsalin
+{
+	public class AppSettings
+	{
+		public string PhoneFormat
+		{
+			get;
+			set;
+		}
+
+		public string FilterPhoneInitial
+		{
+			get;
+			set;
+		}
+
+		public string Username
+		{
+			get;
+			set;
+		}
+
+		public string Password
+		{
+			get;
+			set;
+		}
+
+		public bool IsSaveOnlyHasPhone
+		{
+			get;
+			set;
+		}
+
+		public int IntervalListMin
+		{
+			get;
+			set;
+		}
+
+		public int IntervalListMax
+		{
+			get;
+			set;
+		}
+
+		public int IntervalNextPageMin
+		{
+			get;
+			set;
+		}
+
+		public int IntervalNextPageMax
+		{
+			get;
+			set;
+		}
+
+		public int IntervalDetailMin
+		{
+			get;
+			set;
+		}
+
+		public int IntervalDetailMax
+		{
+			get;
+			set;
+		}
+
+		public string FilterUrls
+		{
+			get;
+			set;
+		}
+
+		public AppSettings()
+		{
+			PhoneFormat = global::Module1.SERT(global::Module1.SERG(2108201497u ^ 0xA0145222u), 147350730);
+			FilterPhoneInitial = global::Module1.SERT(global::Module1.SERG(2108201429u ^ 0xA0145219u), 447218640);
+			Username = "";
+			Password = "";
+			IsSaveOnlyHasPhone = false;
+			IntervalListMin = 1;
+			IntervalListMax = 5;
+			IntervalNextPageMin = 1;
+			IntervalNextPageMax = 5;
+			IntervalDetailMin = 1;
+			IntervalDetailMax = 5;
+			FilterUrls = global::Module1.SERT(global::Module1.SERG(2108204937u ^ 0xA014552Du), 696859076);
+		}
+	}
+}

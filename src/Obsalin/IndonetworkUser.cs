@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+
+namespace Obsalin
+{
+	public class IndonetworkUser
+	{
+		public IndonetworkUserData data
+		{
+			get;
+			set;
+		}
+	}
+}
