@@ -23,4 +23,11 @@ internal class Module1
 		}
 		return null;
 	}
+
+	// The string pool that SERG reads from is not part of this source and stays hidden, so every
+	// id gives an empty string.
+	public static string SERG(uint id)
+	{
+		return "";
+	}
 }

@@ -1,0 +1,17 @@
+namespace Obsalin.Shared;
+
+/// <summary>
+///     A lead taken from a user profile.
+/// </summary>
+public class Lead
+{
+    public string Id { get; set; }
+
+    public string Name { get; set; }
+
+    public string Phone { get; set; }
+
+    public string City { get; set; }
+
+    public string Url { get; set; }
+}
