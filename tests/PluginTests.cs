@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Obsalin;
 using Xunit;
 
 namespace Obsalin.Tests;
