@@ -112,7 +112,7 @@ public class FrmYelloAe : Form
         for (var page = 1; ; page++)
         {
             Session.Page = page;
-            var ids = JsonConvert.DeserializeObject<List<string>>(Get("/search?keyword=" + Uri.EscapeDataString(Session.SearchKeyword) + "&page=" + page));
+            var ids = JsonConvert.DeserializeObject<List<string>>(Get(siteUrl + "/search?keyword=" + Uri.EscapeDataString(Session.SearchKeyword) + "&page=" + page));
             AddLog("Page " + page + ": " + ids.Count + " users");
             if (ids.Count == 0 || !Pause(cfg.IntervalListMin, cfg.IntervalListMax))
             {
@@ -130,7 +130,7 @@ public class FrmYelloAe : Form
                 Session.Targets.Add(target);
                 try
                 {
-                    Collect(target, JsonConvert.DeserializeObject<IndonetworkUser>(Get("/users/" + id)).data);
+                    Collect(target, JsonConvert.DeserializeObject<IndonetworkUser>(Get(target.Url)).data);
                 }
                 catch (WebException ex)
                 {
@@ -178,11 +178,11 @@ public class FrmYelloAe : Form
         Ui(() => lvResults.Items.Add(new ListViewItem(new[] { lead.Name, lead.Phone, lead.City, lead.Url })));
     }
 
-    private string Get(string path)
+    private string Get(string url)
     {
         using (var client = new WebClient { Encoding = Encoding.UTF8 })
         {
-            return client.DownloadString(siteUrl + path);
+            return client.DownloadString(url);
         }
     }
 
