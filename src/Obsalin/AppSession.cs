@@ -13,133 +13,133 @@ public class AppSession
     ///     The code
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string codelsn;
+    private string code;
 
     /// <summary>
     ///     The name
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string namelsn;
+    private string name;
 
     /// <summary>
     ///     The last process
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string lastProcessn;
+    private string lastProcess;
 
     /// <summary>
     ///     The search keyword
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string searchKeywordn;
+    private string searchKeyword;
 
     /// <summary>
     ///     The category
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string categoryn;
+    private string category;
 
     /// <summary>
     ///     The target limit
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private int targetLimitn;
+    private int targetLimit;
 
     /// <summary>
     ///     The is debug
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private bool isDebugn;
+    private bool isDebug;
 
     /// <summary>
     ///     The is load image
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private bool isLoadImagen;
+    private bool isLoadImage;
 
     /// <summary>
     ///     The page
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private int pagen;
+    private int page;
 
     /// <summary>
     ///     The scroll ke
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private int scrollKen;
+    private int scrollKe;
 
     /// <summary>
     ///     The is processing
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private bool isProcessingn;
+    private bool isProcessing;
 
     /// <summary>
     ///     The is stop scroll
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private bool isStopScrolln;
+    private bool isStopScroll;
 
     /// <summary>
     ///     The CFG
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private AppSettings cfgn;
+    private AppSettings cfg;
 
     /// <summary>
     ///     The targets
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private System.Collections.Generic.List<LeadTarget> targetsn;
+    private System.Collections.Generic.List<LeadTarget> targets;
 
     /// <summary>
     ///     The results
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private System.Collections.Generic.List<Lead> resultsn;
+    private System.Collections.Generic.List<Lead> results;
 
     /// <summary>
     ///     The logs
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private System.Collections.Generic.List<Log> logsn;
+    private System.Collections.Generic.List<Log> logs;
 
     /// <summary>
     ///     The list ids
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private System.Collections.Generic.List<string> listIdsn;
+    private System.Collections.Generic.List<string> listIds;
 
     /// <summary>
     ///     The list ids string
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private System.Collections.Generic.List<string> listIdsStrn;
+    private System.Collections.Generic.List<string> listIdsStr;
 
     /// <summary>
     ///     The jml insert
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private int jmlInsertn;
+    private int jmlInsert;
 
     /// <summary>
     ///     The jml update
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private int jmlUpdaten;
+    private int jmlUpdate;
 
     /// <summary>
     ///     The jml ignored
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private int jmlIgnoredn;
+    private int jmlIgnored;
 
     /// <summary>
     ///     The last update
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private System.DateTime lastUpdaten;
+    private System.DateTime lastUpdate;
 
     /// <summary>
     ///     Codes this instance.
@@ -147,8 +147,8 @@ public class AppSession
     /// <returns>String.</returns>
     public string Code
     {
-        get => codelsn;
-        set => codelsn = value;
+        get => code;
+        set => code = value;
     }
 
     /// <summary>
@@ -157,8 +157,8 @@ public class AppSession
     /// <returns>String.</returns>
     public string Name
     {
-        get => namelsn;
-        set => namelsn = value;
+        get => name;
+        set => name = value;
     }
 
     /// <summary>
@@ -167,8 +167,8 @@ public class AppSession
     /// <returns>String.</returns>
     public string LastProcess
     {
-        get => lastProcessn;
-        set => lastProcessn = value;
+        get => lastProcess;
+        set => lastProcess = value;
     }
 
     /// <summary>
@@ -177,8 +177,8 @@ public class AppSession
     /// <returns>String.</returns>
     public string SearchKeyword
     {
-        get => searchKeywordn;
-        set => searchKeywordn = value;
+        get => searchKeyword;
+        set => searchKeyword = value;
     }
 
     /// <summary>
@@ -187,8 +187,8 @@ public class AppSession
     /// <returns>String.</returns>
     public string Category
     {
-        get => categoryn;
-        set => categoryn = value;
+        get => category;
+        set => category = value;
     }
 
     /// <summary>
@@ -197,8 +197,8 @@ public class AppSession
     /// <returns>Int32.</returns>
     public int TargetLimit
     {
-        get => targetLimitn;
-        set => targetLimitn = value;
+        get => targetLimit;
+        set => targetLimit = value;
     }
 
     /// <summary>
@@ -207,8 +207,8 @@ public class AppSession
     /// <returns>Bool.</returns>
     public bool IsDebug
     {
-        get => isDebugn;
-        set => isDebugn = value;
+        get => isDebug;
+        set => isDebug = value;
     }
 
     /// <summary>
@@ -217,8 +217,8 @@ public class AppSession
     /// <returns>Bool.</returns>
     public bool IsLoadImage
     {
-        get => isLoadImagen;
-        set => isLoadImagen = value;
+        get => isLoadImage;
+        set => isLoadImage = value;
     }
 
     /// <summary>
@@ -227,8 +227,8 @@ public class AppSession
     /// <returns>Int32.</returns>
     public int Page
     {
-        get => pagen;
-        set => pagen = value;
+        get => page;
+        set => page = value;
     }
 
     /// <summary>
@@ -237,8 +237,8 @@ public class AppSession
     /// <returns>Int32.</returns>
     public int ScrollKe
     {
-        get => scrollKen;
-        set => scrollKen = value;
+        get => scrollKe;
+        set => scrollKe = value;
     }
 
     /// <summary>
@@ -247,8 +247,8 @@ public class AppSession
     /// <returns>Bool.</returns>
     public bool IsProcessing
     {
-        get => isProcessingn;
-        set => isProcessingn = value;
+        get => isProcessing;
+        set => isProcessing = value;
     }
 
     /// <summary>
@@ -257,8 +257,8 @@ public class AppSession
     /// <returns>Bool.</returns>
     public bool IsStopScroll
     {
-        get => isStopScrolln;
-        set => isStopScrolln = value;
+        get => isStopScroll;
+        set => isStopScroll = value;
     }
 
     /// <summary>
@@ -267,8 +267,8 @@ public class AppSession
     /// <returns>AppSettings.</returns>
     public AppSettings Cfg
     {
-        get => cfgn;
-        set => cfgn = value;
+        get => cfg;
+        set => cfg = value;
     }
 
     /// <summary>
@@ -277,8 +277,8 @@ public class AppSession
     /// <returns>List&lt;LeadTarget&gt;.</returns>
     public System.Collections.Generic.List<LeadTarget> Targets
     {
-        get => targetsn;
-        set => targetsn = value;
+        get => targets;
+        set => targets = value;
     }
 
     /// <summary>
@@ -287,8 +287,8 @@ public class AppSession
     /// <returns>List&lt;Lead&gt;.</returns>
     public System.Collections.Generic.List<Lead> Results
     {
-        get => resultsn;
-        set => resultsn = value;
+        get => results;
+        set => results = value;
     }
 
     /// <summary>
@@ -297,8 +297,8 @@ public class AppSession
     /// <returns>List&lt;Log&gt;.</returns>
     public System.Collections.Generic.List<Log> Logs
     {
-        get => logsn;
-        set => logsn = value;
+        get => logs;
+        set => logs = value;
     }
 
     /// <summary>
@@ -307,8 +307,8 @@ public class AppSession
     /// <returns>List&lt;String&gt;.</returns>
     public System.Collections.Generic.List<string> ListIds
     {
-        get => listIdsn;
-        set => listIdsn = value;
+        get => listIds;
+        set => listIds = value;
     }
 
     /// <summary>
@@ -317,8 +317,8 @@ public class AppSession
     /// <returns>List&lt;String&gt;.</returns>
     public System.Collections.Generic.List<string> ListIdsStr
     {
-        get => listIdsStrn;
-        set => listIdsStrn = value;
+        get => listIdsStr;
+        set => listIdsStr = value;
     }
 
     /// <summary>
@@ -327,8 +327,8 @@ public class AppSession
     /// <returns>Int32.</returns>
     public int JmlInsert
     {
-        get => jmlInsertn;
-        set => jmlInsertn = value;
+        get => jmlInsert;
+        set => jmlInsert = value;
     }
 
     /// <summary>
@@ -337,8 +337,8 @@ public class AppSession
     /// <returns>Int32.</returns>
     public int JmlUpdate
     {
-        get => jmlUpdaten;
-        set => jmlUpdaten = value;
+        get => jmlUpdate;
+        set => jmlUpdate = value;
     }
 
     /// <summary>
@@ -347,8 +347,8 @@ public class AppSession
     /// <returns>Int32.</returns>
     public int JmlIgnored
     {
-        get => jmlIgnoredn;
-        set => jmlIgnoredn = value;
+        get => jmlIgnored;
+        set => jmlIgnored = value;
     }
 
     /// <summary>
@@ -357,8 +357,8 @@ public class AppSession
     /// <returns>DateTime.</returns>
     public System.DateTime LastUpdate
     {
-        get => lastUpdaten;
-        set => lastUpdaten = value;
+        get => lastUpdate;
+        set => lastUpdate = value;
     }
 
     /// <summary>
