@@ -6,18 +6,17 @@ using System.Text;
 
 internal class Module1
 {
-	public static string SERT(string e, int n)
+	public static string SERT(string text, int key)
 	{
 		if (Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			string text = e;
 			for (int i = 0; i < text.Length; i++)
 			{
 				char c = text[i];
 				// Casting to char keeps only the low 16 bits, so only those bits of the key
 				// matter.
-				stringBuilder.Append((char)(c ^ n));
+				stringBuilder.Append((char)(c ^ key));
 			}
 			return stringBuilder.ToString();
 		}
